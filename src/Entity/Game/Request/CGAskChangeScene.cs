@@ -1,0 +1,44 @@
+using System;
+
+namespace tlbb.Entity.Game.Request
+{
+	public class CGAskChangeScene : Super.GAbsPack
+	{
+		public short mSourSceneID;
+		public short mDestSceneID;
+
+
+
+
+		public CGAskChangeScene(short mSourSceneID, short mDestSceneID)
+		{
+			this.mSourSceneID = mSourSceneID;
+			this.mDestSceneID = mDestSceneID;
+		}
+
+		/// <summary>
+		/// Seven fixed bytes follow the two scene ids. The receiver depends on their exact values
+		/// and order.
+		/// </summary>
+		public override byte[] GetPackContent()
+		{
+			WriteShort(mSourSceneID);
+			WriteShort(mDestSceneID);
+			WriteByte((byte)0x80);
+			WriteByte((byte)0x80);
+			WriteByte((byte)0x00);
+			WriteByte((byte)0x00);
+			WriteByte((byte)0x00);
+			WriteByte((byte)0x00);
+			WriteByte((byte)0x80);
+			return base.GetPackContent();
+		}
+
+		public override UInt16 GetPackId()
+		{
+			return 205;
+		}
+
+
+	}
+}

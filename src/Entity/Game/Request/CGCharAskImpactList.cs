@@ -1,0 +1,23 @@
+using System;
+
+namespace tlbb.Entity.Game.Request
+{
+    public class CGCharAskImpactList : Super.GAbsPack
+    {
+        public int m_ObjID;
+
+        /// <summary>
+        /// The body is only the four-byte object id.
+        /// </summary>
+        public override byte[] GetPackContent()
+        {
+            WriteInt(m_ObjID);
+            return base.GetPackContent();
+        }
+
+        public override UInt16 GetPackId()
+        {
+            return 547;
+        }
+    }
+}
