@@ -120,7 +120,7 @@ namespace tlbb
         // 返回指定字节在指定字节数组中 最早出现的位置(没有就返回-1)
         public int getBytesIndex(byte[] sourceBytes, byte[] dstBytes)
         {
-            for(int i = 0;i < sourceBytes.Length - dstBytes.Length;i++)
+            for(int i = 0;i <= sourceBytes.Length - dstBytes.Length;i++)
             {
                 int j = 0;
                 for(;j < dstBytes.Length;j++)

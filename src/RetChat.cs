@@ -51,7 +51,7 @@ namespace tlbb
 
         public static int getBytesIndex(byte[] sourceBytes, byte[] dstBytes)
         {
-            for (int i = 0; i < sourceBytes.Length - dstBytes.Length; i++)
+            for (int i = 0; i <= sourceBytes.Length - dstBytes.Length; i++)
             {
                 int j = 0;
                 for (; j < dstBytes.Length; j++)
@@ -98,7 +98,7 @@ namespace tlbb
                             
                             m_Contex = Encoding.Default.GetString(getBytes(data, offset + 1, m_ContexSize));
 
-                            m_SourName = Encoding.Default.GetString(data, 1 + 1 + m_ContexSize + 1, data[1 + 1 + m_ContexSize]);
+                            m_SourName = Encoding.Default.GetString(data, 1 + offset + m_ContexSize + 1, data[1 + offset + m_ContexSize]);
                             //获得发言人ID
                             int offsetIndex = -1;
                             if ("QQ".Equals(pltName))
@@ -127,9 +127,9 @@ namespace tlbb
 
                         if (lenInt > 0)
                         {
-                            m_Contex = Encoding.Default.GetString(data, 2, lenInt);
+                            m_Contex = Encoding.Default.GetString(data, 1 + offset, lenInt);
 
-                            curOffset = 2 + lenInt;
+                            curOffset = 1 + offset + lenInt;
                             if (data[curOffset] > 0 && data[curOffset] <= 30)
                             {
                                 lenInt = data[curOffset];
