@@ -13,7 +13,7 @@ namespace tlbb
             }
             else
             {
-                ms.Write(new byte[] { (byte)sourceLine, 0x02 }, 0, 0x02);
+                ms.Write(new byte[] { (byte)(sourceLine + 79), 0x02 }, 0, 0x02);
             }
 
             if (dstLine == 0x01)

@@ -126,6 +126,9 @@ namespace Packets.Tests
             Assert.Equal(olderAsk.get_PacketID(), newerAsk.GetPackId());
             Assert.Equal(Body(olderAsk), newerAsk.GetPackContent());
             Assert.Equal(2, tlbb.CGAskChangeScene.dstLine);
+            olderAsk = new tlbb.CGAskChangeScene();
+            olderAsk.WriteStream(2, 1);
+            Assert.Equal(Body(olderAsk), new tlbb.Entity.Game.Request.CGAskChangeScene(593, 1).GetPackContent());
 
             CGEnterScen enter = new CGEnterScen();
             enter.writeNewLine(2);
@@ -169,8 +172,8 @@ namespace Packets.Tests
             foreach (byte type in new byte[] { 0x02, 0x06 })
             {
                 chat = new RetChat("QQ");
-                chat.ReadStream(Cat(Bytes(type, 0x88), "good", Bytes(4), "mage", new byte[10], BitConverter.GetBytes(TargetGuid)), null);
-                Assert.Equal((true, type, "good", "mage", TargetGuid), (chat.isOK, chat.m_ChatType, chat.m_Contex, chat.m_SourName, chat.m_SourGuid));
+                chat.ReadStream(Cat(Bytes(type, 0x0C, 0x81), text, Bytes(4), "mage", new byte[10], BitConverter.GetBytes(TargetGuid)), null);
+                Assert.Equal((true, type, text, "mage", TargetGuid), (chat.isOK, chat.m_ChatType, chat.m_Contex, chat.m_SourName, chat.m_SourGuid));
             }
         }
 
