@@ -136,10 +136,7 @@ namespace tlbb
                                 m_SourName = Encoding.Default.GetString(data, curOffset + 1, lenInt);
                                 curOffset = curOffset + 1 + lenInt + 2 + 8;
 
-                                byte[] buf = new byte[8];
-
-                                Array.Copy(data, curOffset, buf, 0, 8);
-                                m_SourGuid = BitConverter.ToUInt64(data, curOffset); ;
+                                m_SourGuid = BitConverter.ToUInt64(data, curOffset);
 
                                 isOK = true;
                             }

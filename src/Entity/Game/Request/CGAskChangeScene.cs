@@ -24,13 +24,13 @@ namespace tlbb.Entity.Game.Request
 		{
 			WriteShort(mSourSceneID);
 			WriteShort(mDestSceneID);
-			WriteByte((byte)0x80);
-			WriteByte((byte)0x80);
-			WriteByte((byte)0x00);
-			WriteByte((byte)0x00);
-			WriteByte((byte)0x00);
-			WriteByte((byte)0x00);
-			WriteByte((byte)0x80);
+			WriteByte(0x80);
+			WriteByte(0x80);
+			WriteByte(0x00);
+			WriteByte(0x00);
+			WriteByte(0x00);
+			WriteByte(0x00);
+			WriteByte(0x80);
 			return base.GetPackContent();
 		}
 
