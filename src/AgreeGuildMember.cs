@@ -1,11 +1,12 @@
 using System;
 using System.Text;
+using tlbb.Entity.Game.Response;
 
 namespace tlbb
 {
     class AgreeGuildMember : AbsRequestPacket
     {
-        public byte type = 0x06;
+        public byte type = (byte)PACKET_TYPE.CG_RECRUIT;
         public void WriteStream(UInt64 id)
         {
 

@@ -1,11 +1,12 @@
 using System;
 using System.Text;
+using tlbb.Entity.Game.Response;
 
 namespace tlbb
 {
     class ExpelGuildMember : AbsRequestPacket
     {
-        public byte type = 0x07;
+        public byte type = (byte)PACKET_TYPE.CG_EXPEL;
         public void WriteStream(UInt64 id)
         {
 

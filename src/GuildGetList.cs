@@ -1,8 +1,10 @@
+using tlbb.Entity.Game.Response;
+
 namespace tlbb
 {
     class GuildGetList:AbsRequestPacket
     {
-        public byte type = 0x03;
+        public byte type = (byte)PACKET_TYPE.CG_ASKINFO;
 
         public void writeStream()
         {

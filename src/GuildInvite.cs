@@ -1,10 +1,11 @@
 using System;
+using tlbb.Entity.Game.Response;
 
 namespace tlbb
 {
     public class GuildInvite : AbsRequestPacket
     {
-        public byte type = 0x1d;
+        public byte type = (byte)PACKET_TYPE.CG_GUILDINVITE;
         public bool WriteStream(UInt64 id)
         { 
             

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using tlbb.Entity.Game.Response;
 
 namespace tlbb
 {
@@ -70,22 +71,17 @@ namespace tlbb
 
         public List<GameMgr.GuildMemberInfo> readStream(byte[] buf)
         {
-            byte[] tmpBuf = null;
             int index = 0;
             type = readByte(buf, ref index);
 
-            if(type != 0x57)
+            if(type != (byte)PACKET_TYPE.GC_MEMBER_LIST)
             {
                 return null;
             }
 
             
 
-            tmpBuf = readInt(buf, ref index);
-
-            m_Serial = BytesConvertInt(tmpBuf);
-
-            tmpBuf = IntConvertBytes(m_Serial);
+            m_Serial = BytesConvertInt(readInt(buf, ref index));
 
             readUint16(buf, ref index);     // 帮派id
             memCount = readUint16(buf, ref index);
@@ -101,8 +97,8 @@ namespace tlbb
 
             readStringByLen(buf, 0x20, ref index); // 帮主名
 
-            tmpBuf = readInt(buf, ref index);
-            tmpBuf = readInt(buf, ref index);    // 帮派名声
+            readInt(buf, ref index);
+            readInt(buf, ref index);    // 帮派名声
 
             readByte(buf, ref index);
             readByte(buf, ref index);
