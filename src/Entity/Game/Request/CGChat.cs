@@ -18,11 +18,10 @@ namespace tlbb.Entity.Game.Request
         {
             WriteByte(m_ChatType);
 
-            // Sends the seconds within the current local minute, 0 to 59. Ticks modulo 600000000
-            // (one minute) are divided by 10000000 (one second), so 12:34:56.7 gives 56. Any
-            // preset value is overwritten.
+            // Sends the seconds within the current local minute, 0 to 59, so 12:34:56.7 gives 56.
+            // Any preset value is overwritten.
             TimeSpan ts = DateTime.Now - DateTime.Parse("1970-1-1");
-            m_DClientTime = (UInt32)((ts.Ticks % 600000000) / 10000000);
+            m_DClientTime = (UInt32)((ts.Ticks % TimeSpan.TicksPerMinute) / TimeSpan.TicksPerSecond);
             WriteUInt(m_DClientTime);
 
             WriteStringVarInt(m_Contex);

@@ -24,7 +24,7 @@ namespace tlbb.Entity.Game.Request
 
             // Same 0-to-59 seconds-in-minute value as CGChat.
             TimeSpan ts = DateTime.Now - DateTime.Parse("1970-1-1");
-            m_DClientTime = (UInt32)((ts.Ticks % 600000000) / 10000000);
+            m_DClientTime = (UInt32)((ts.Ticks % TimeSpan.TicksPerMinute) / TimeSpan.TicksPerSecond);
             WriteUInt(m_DClientTime);
 
             WriteStringVarInt(m_Contex);
