@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Packets.Tests
 {
-    // One test a job of shared/JOBS.md, in its order. They share RetGuild.m_Serial, so they stay in one class.
+    // One test a job of the README's table, in its order. They share RetGuild.m_Serial, so they stay in one class.
     public class JobTests
     {
         public const UInt64 TargetGuid = 0x0102030405060708;

@@ -7,7 +7,7 @@ namespace tlbb.Entity.Game.Request
         public int m_ObjID;
 
         /// <summary>
-        /// The body is only the four-byte object id.
+        /// The body is only the object id, as a var-int.
         /// </summary>
         public override byte[] GetPackContent()
         {

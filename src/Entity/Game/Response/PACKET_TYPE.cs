@@ -98,10 +98,10 @@ namespace tlbb.Entity.Game.Response
         GW_WG_SEPARATOR =69,
 
 
-/// <summary>
-/// WG codes run 70 to 84.
-/// </summary>
-WG_LIST,                                    // 帮派列表
+        /// <summary>
+        /// WG codes run 70 to 84.
+        /// </summary>
+        WG_LIST,                                    // 帮派列表
         WG_MEMBER_LIST,                                 // 帮派成员资料
         WG_GUILD_INFO,                                  // 帮派基本信息
         WG_APPOINT_INFO,                                // 授予职位的资讯
@@ -119,11 +119,11 @@ WG_LIST,                                    // 帮派列表
 
         WG_GC_SEPARATOR = 85,
 
-       /// <summary>
-       /// GC codes mirror the WG list, offset by 16. WG_GUILDINVITE 83 pairs with GC_GUILDINVITE
-       /// 99, and the block ends at 100.
-       /// </summary>
-       GC_LIST,                                     // 帮派列表
+        /// <summary>
+        /// GC codes mirror the WG list, offset by 16. WG_GUILDINVITE 83 pairs with GC_GUILDINVITE
+        /// 99, and the block ends at 100.
+        /// </summary>
+        GC_LIST,                                     // 帮派列表
         GC_MEMBER_LIST,                                 // 帮派成员资料
         GC_GUILD_INFO,                                  // 帮派基本信息
         GC_APPOINT_INFO,                                // 授予职位的资讯
